@@ -12,6 +12,8 @@ using Microsoft.Data.Sqlite;
 
 public static class SqlServerStandIn
 {
+    private const string ServerName = "SqlServer";
+
     // dotnet run --project stubs/SqlServer -- PORT FILE
     public static void Main(string[] args)
     {
@@ -58,14 +60,17 @@ public static class SqlServerStandIn
                 else if (type == 0x10) // LOGIN7: any login is accepted
                 {
                     writer.Write((byte)0xAD);
-                    writer.Write((short)(1 + 4 + 1 + 2 * "SqlServer".Length + 4));
+                    writer.Write((short)(1 + 4 + 1 + 2 * ServerName.Length + 4));
                     writer.Write(new byte[] { 1, 0x74, 0, 0, 4 });
-                    WriteBVarChar(writer, "SqlServer");
+                    WriteBVarChar(writer, ServerName);
                     writer.Write(new byte[] { 16, 0, 0, 0 });
                     WriteDone(writer, 0, 0);
                 }
-                else
-                    RunBatch(writer, connection, Encoding.Unicode.GetString(payload, BitConverter.ToInt32(payload, 0), payload.Length - BitConverter.ToInt32(payload, 0)));
+                else // SQL batch: ALL_HEADERS, then the text
+                {
+                    int headersLength = BitConverter.ToInt32(payload, 0);
+                    RunBatch(writer, connection, Encoding.Unicode.GetString(payload, headersLength, payload.Length - headersLength));
+                }
                 Send(stream, reply.ToArray());
             }
         }
@@ -107,12 +112,12 @@ public static class SqlServerStandIn
             writer.Seek(0, SeekOrigin.Begin);
             writer.BaseStream.SetLength(0);
             writer.Write((byte)0xAA);
-            writer.Write((short)(4 + 1 + 1 + 2 + 2 * e.Message.Length + 1 + 2 * "SqlServer".Length + 1 + 4));
+            writer.Write((short)(4 + 1 + 1 + 2 + 2 * e.Message.Length + 1 + 2 * ServerName.Length + 1 + 4));
             writer.Write(50000);
             writer.Write(new byte[] { 1, 16 });
             writer.Write((short)e.Message.Length);
             writer.Write(Encoding.Unicode.GetBytes(e.Message));
-            WriteBVarChar(writer, "SqlServer");
+            WriteBVarChar(writer, ServerName);
             WriteBVarChar(writer, "");
             writer.Write(1);
             WriteDone(writer, 0x02, 0);
