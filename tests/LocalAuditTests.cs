@@ -11,7 +11,7 @@ public class LocalAuditTests
 {
     private readonly UserAuditTrial audit = new UserAuditTrial();
 
-    private static string NewDatabase(bool withSchema)
+    private static void NewDatabase(bool withSchema)
     {
         string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
         clsDeclaration.SQLiteConnectionString = "Data Source=" + file;
@@ -20,7 +20,6 @@ public class LocalAuditTests
             new clsSQLite().InsertSQLLiteRecordQuery(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "UserAuditTrail.sql")), null, out Exception exception);
             Assert.Null(exception);
         }
-        return file;
     }
 
     private static long CountRows()
