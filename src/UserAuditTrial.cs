@@ -67,7 +67,7 @@ namespace User_Management_3_0{
                                     ", Parameter: -" + strParameter +
                                      ", Comments: -" + Comments;
 
-                        strQuery = "Insert into [MsArcLong] (Counter, DateTime, MsgNr, Ms,state,TimeDiff ,Flags1 ,PValueUsed,Computername,Application,Username,Comment,Instance,[PValue1] ,[PValue2],[PValue3],[PValue4],[PValue5],[PValue6],[PValue7],[PValue8],[PValue9],[PValue10],[PText1],[PText2],[PText3],[PText4],[PText5],[PText6],[PText7],[PText8],[PText9],[PText10],[CrForeColor],[CrBackColor] ,[AG_NR] ,[CPU_NR] ,[Priority],[Class],[Type],[AP_type] ,[AP_name] ,[AP_par] ,[InfoText] ,[AlarmTag] ,[AckType] ,[Params]) Values('" + intCounter.ToString() + "', '" + DateTime.Now.AddMinutes(User_Management_3_0.clsDeclaration.intOffset).ToString("yyyy-MM-dd HH:mm:ss.000") + "', '2000000','60',1,0,0,0,'" + GeneralFunctions.ReplaceStr1(dtCheckSum.Rows[0]["ComputerName"].ToString()) + "','User Management 3.0','" + GeneralFunctions.ReplaceStr1(User_Management_3_0.clsDeclaration.LoginName) + "','" + GeneralFunctions.ReplaceStr1(@Comments) + "','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','' )";
+                        strQuery = "Insert into [MsArcLong] (Counter, DateTime, MsgNr, Ms,state,TimeDiff ,Flags1 ,PValueUsed,Computername,Application,Username,Comment,Instance,[PValue1] ,[PValue2],[PValue3],[PValue4],[PValue5],[PValue6],[PValue7],[PValue8],[PValue9],[PValue10],[PText1],[PText2],[PText3],[PText4],[PText5],[PText6],[PText7],[PText8],[PText9],[PText10],[CrForeColor],[CrBackColor] ,[AG_NR] ,[CPU_NR] ,[Priority],[Class],[Type],[AP_type] ,[AP_name] ,[AP_par] ,[InfoText] ,[AlarmTag] ,[AckType] ,[Params]) Values('" + intCounter.ToString() + "', '" + DateTime.Now.AddMinutes(User_Management_3_0.clsDeclaration.intOffset).ToString("yyyy-MM-dd HH:mm:ss.000") + "', '2000000','60',1,0,0,0,'" + GeneralFunctions.ReplaceStr1(dtCheckSum.Rows.Count > 0 ? dtCheckSum.Rows[0]["ComputerName"].ToString() : System.Environment.MachineName) + "','User Management 3.0','" + GeneralFunctions.ReplaceStr1(User_Management_3_0.clsDeclaration.LoginName) + "','" + GeneralFunctions.ReplaceStr1(@Comments) + "','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','','' )";
                         
                         if (strOldValue == string.Empty)
                             strTemp = " Record Name: -" + strRecordName +
@@ -188,6 +188,7 @@ namespace User_Management_3_0{
                                     if (dtCheckSum == null) return "CHECK SUM IS NULL";
 
                                     if (dtCheckSum.Rows.Count > 0) intCSCounter = (long)Convert.ToDouble(dtCheckSum.Rows[0]["Counter"]) + 1;
+                                    else dtCheckSum.Rows.Add(dtCheckSum.NewRow());
                                     if (dtCheckSum != null) dtCheckSum.Dispose();
 
                                     string strLocalPC = System.Net.Dns.GetHostByName(System.Environment.MachineName).AddressList[0].ToString();

@@ -84,6 +84,15 @@ public class SqlServerAuditTests
     }
 
     [Fact]
+    public void FirstEntriesIntoEmptyTablesStartAtOne()
+    {
+        Assert.Equal("", Create("1", "Operator"));
+        Assert.Equal("", Create("4", "Operator"));
+        Assert.Equal(new[] { new[] { "1", Environment.MachineName } }, Sqlite("select Counter, ComputerName from MsArcLong"));
+        Assert.Equal(new[] { new[] { "1", "", "O'Neil", "Operator", "Supervisor" } }, Sqlite("select Counter, ProjectID, WindowsUser, OldValue, NewValue from CL_TRAILDATA"));
+    }
+
+    [Fact]
     public void MissingTableReturnsTheServerMessage()
     {
         Sqlite("drop table MsArcLong");
