@@ -219,14 +219,10 @@ namespace User_Management_3_0{
 
         public string GenerateHashCode(string strvalue)
         {
-            string strHasCode = string.Empty;
             System.Security.Cryptography.SHA1 sha1 = System.Security.Cryptography.SHA1.Create();
             byte[] ByteArrayData = System.Text.Encoding.UTF8.GetBytes(strvalue);
             byte[] HashedPassword = sha1.ComputeHash(ByteArrayData, 0, ByteArrayData.Length);
-            string HasCodes = BitConverter.ToString(HashedPassword).Replace("-", "");
-            strHasCode =   HasCodes;
-            return strHasCode;
-          
+            return BitConverter.ToString(HashedPassword).Replace("-", "");
         }
     }
 }
