@@ -43,7 +43,7 @@ namespace User_Management_3_0{
                                     ", Comments: -" + Comments;
 
                     strQuery = "INSERT INTO EVENT([RecordID],[ParentID],[SequenceNumber],[MessageText],[ChainTime],[TimeStmp],[Audience],[Severity],[Verbosity],[Location],[Provider],[UserID],[UserFullName])";
-                    strQuery = strQuery + System.Environment.NewLine + " VALUES('" + Guid.NewGuid().ToString() + "','00000000-0000-0000-0000-000000000000','0','" + GeneralFunctions.ReplaceStr1(strTemp) + "','" + DateTime.Now.AddMinutes(User_Management_3_0.clsDeclaration.intOffset).ToString("yyyy-MM-dd HH:mm:ss.000") + "','" + Convert.ToDateTime(DateTime.Now.AddMinutes(User_Management_3_0.clsDeclaration.intOffset)).ToString("yyyy-MM-dd HH:mm:ss.000") + "','4','4','0','" + GeneralFunctions.ReplaceStr1(System.Net.Dns.GetHostName().ToString()) + "','FactoryTalk View Studio','" + GeneralFunctions.ReplaceStr1(User_Management_3_0.clsDeclaration.LoginName) + "','') ";
+                    strQuery = strQuery + System.Environment.NewLine + " VALUES('" + Guid.NewGuid().ToString() + "','00000000-0000-0000-0000-000000000000','0','" + GeneralFunctions.ReplaceStr1(strTemp) + "','" + DateTime.Now.AddMinutes(User_Management_3_0.clsDeclaration.intOffset).ToString("yyyy-MM-dd HH:mm:ss.000") + "','" + DateTime.Now.AddMinutes(User_Management_3_0.clsDeclaration.intOffset).ToString("yyyy-MM-dd HH:mm:ss.000") + "','4','4','0','" + GeneralFunctions.ReplaceStr1(System.Net.Dns.GetHostName()) + "','FactoryTalk View Studio','" + GeneralFunctions.ReplaceStr1(User_Management_3_0.clsDeclaration.LoginName) + "','') ";
                     clsSQL.ExcuteNonSQL(strQuery, null, out exception);
                     if (exception != null) return exception.Message; return string.Empty;
                 }
@@ -89,7 +89,7 @@ namespace User_Management_3_0{
                         intAudit_Destination = 2;
                         if (intAudit_Destination.ToString() == User_Management_3_0.clsDeclaration.Destination_Selected)
                         {//Alarm and Event Archive Database
-                            string strMachineName = System.Environment.MachineName.ToString();
+                            string strMachineName = System.Environment.MachineName;
 
                             strQuery = "Select Top 1 [Counter],ComputerName From MsArcLong Order By Counter Desc";
                             DataTable dtCheckSum = clsSQL.GetDatatableSQL(strQuery, null, out exception);
@@ -133,7 +133,7 @@ namespace User_Management_3_0{
                             intAudit_Destination = 3;
                             if (intAudit_Destination.ToString() == User_Management_3_0.clsDeclaration.Destination_Selected)
                             {// Archive Database
-                                string strMachineName = System.Environment.MachineName.ToString();
+                                string strMachineName = System.Environment.MachineName;
                                 strQuery = "Select Top 1 [Counter],ComputerName From MsArcLong Order By Counter Desc";
                                 DataTable dtCheckSum = clsSQL.GetDatatableSQL(strQuery,null, out exception);
                                 if (exception != null)
